@@ -123,7 +123,7 @@ namespace MiveRio
             this.nfi_action.Icon = ((System.Drawing.Icon)(resources.GetObject("nfi_action.Icon")));
             this.nfi_action.Visible = true;
             this.nfi_action.MouseMove += new System.Windows.Forms.MouseEventHandler(this.nfi_action_MouseMove);
-            this.nfi_action.Click += new System.EventHandler(this.nfi_action_Click);
+            this.nfi_action.MouseClick += new System.Windows.Forms.MouseEventHandler(this.nfi_action_Click);
             // 
             // cms_menu
             // 
