@@ -142,11 +142,6 @@ namespace MiveRio.Tests
             _timer.Start();
         }
 
-        private static void pr_reply(Form par_form, DialogResult par_result)
-        {
-            par_form.DialogResult = par_result;
-        }
-
         [Fact]
         public void J1_start_loads_the_settings_and_the_temporary_file_before_clipboard_dat()
         {
@@ -169,7 +164,7 @@ namespace MiveRio.Tests
 
             File.WriteAllText(this.fn_file("control.dat"), "<control><lastlines>x");
             bool _warned = false;
-            this.pr_answer(_form => { _warned = true; pr_reply(_form, DialogResult.OK); });
+            this.pr_answer(_form => { _warned = true; _form.DialogResult = DialogResult.OK; });
             this.pr_start();
             Assert.True(_warned);
             Assert.Equal(30, this.fn_read<control>("control.dat").lastlines);
@@ -191,7 +186,7 @@ namespace MiveRio.Tests
 
             File.WriteAllText(this.fn_file("clipboard.dat"), "<clipboard><items>");
             bool _warned = false;
-            this.pr_answer(_form => { _warned = true; pr_reply(_form, DialogResult.OK); });
+            this.pr_answer(_form => { _warned = true; _form.DialogResult = DialogResult.OK; });
             this.pr_start();
             Assert.True(_warned);
             Assert.Empty(this.fn_rows("dgv_clipboard"));
@@ -315,7 +310,7 @@ namespace MiveRio.Tests
                     ((NumericUpDown)fn_member(_form, "nud_lastlines")).Value = 1;
                     ((Button)fn_member(_form, "btn_delete_all")).PerformClick();
                 },
-                _form => pr_reply(_form, DialogResult.Yes),
+                _form => _form.DialogResult = DialogResult.Yes,
                 _form => ((Button)fn_member(_form, "btn_cancel")).PerformClick());
             this.pr_click("settingsToolStripMenuItem_Click");
 
@@ -343,11 +338,11 @@ namespace MiveRio.Tests
         {
             this.pr_write_items("clipboard.dat", new[] { "a" }, new[] { "p" });
             this.pr_start();
-            this.pr_answer(_form => pr_reply(_form, DialogResult.No));
+            this.pr_answer(_form => _form.DialogResult = DialogResult.No);
             this.pr_click("clearAllToolStripMenuItem_Click");
             Assert.Equal(new[] { "a" }, this.fn_rows("dgv_clipboard"));
 
-            this.pr_answer(_form => pr_reply(_form, DialogResult.Yes));
+            this.pr_answer(_form => _form.DialogResult = DialogResult.Yes);
             this.pr_click("clearAllToolStripMenuItem_Click");
             Assert.Empty(this.fn_rows("dgv_clipboard"));
             Assert.Empty(this.fn_lines("clipboard.dat", false));
