@@ -266,7 +266,7 @@ namespace MiveRio
                 if (_temp)
                 {
                     _file = st_curr_dir + @"\clipboard.dat";
-                    if (!this.fn_load_clipboard(_file))
+                    if (!System.IO.File.Exists(_file) || !this.fn_load_clipboard(_file))
                     {
                         DranoLixMain.mboxwarn_ok.ShowBox("Clipboard-file was damaged." + Environment.NewLine + "You may have lost some or all the stored content." + Environment.NewLine + "We apologize for this inconvenience.", "Warning");
                         System.IO.File.Delete(_file);

@@ -191,6 +191,13 @@ namespace MiveRio.Tests
             Assert.True(_warned);
             Assert.Empty(this.fn_rows("dgv_clipboard"));
             Assert.False(File.Exists(this.fn_file("clipboard.dat")));
+
+            File.WriteAllText(this.fn_file("clipboardtemp.dat"), "<clipboard><items>");
+            _warned = false;
+            this.pr_answer(_form => { _warned = true; _form.DialogResult = DialogResult.OK; });
+            this.pr_start();
+            Assert.True(_warned);
+            Assert.False(File.Exists(this.fn_file("clipboardtemp.dat")));
         }
 
         [Fact]
