@@ -143,7 +143,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J1_start_loads_the_settings_and_the_temporary_file_before_clipboard_dat()
+        public void start_loads_the_settings_and_the_temporary_file_before_clipboard_dat()
         {
             this.pr_write("control.dat", this.fn_control(7, "A"));
             this.pr_write_items("clipboardtemp.dat", new[] { "t2", "t1" }, new[] { "p1" });
@@ -201,7 +201,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J2_left_click_on_the_tray_icon_takes_the_clipboard_text()
+        public void left_click_on_the_tray_icon_takes_the_clipboard_text()
         {
             this.pr_start();
             _main._control.lastlines = 2;
@@ -217,7 +217,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J3_pane_opens_by_the_cursor_hides_when_it_leaves_and_the_close_box_only_hides_it()
+        public void pane_opens_by_the_cursor_hides_when_it_leaves_and_the_close_box_only_hides_it()
         {
             this.pr_write_items("clipboard.dat", new[] { "a", "b" }, new string[0]);
             this.pr_start();
@@ -241,7 +241,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J4_picked_item_goes_to_the_clipboard_and_to_the_top_when_the_pane_hides()
+        public void picked_item_goes_to_the_clipboard_and_to_the_top_when_the_pane_hides()
         {
             this.pr_write_items("clipboard.dat", new[] { "x", "y" }, new[] { "p", "q" });
             this.pr_start();
@@ -260,7 +260,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J5_temporary_menu_removes_and_moves_to_the_permanent_pane()
+        public void temporary_menu_removes_and_moves_to_the_permanent_pane()
         {
             this.pr_write_items("clipboard.dat", new[] { "a", "b", "c" }, new[] { "p" });
             this.pr_start();
@@ -275,7 +275,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J6_permanent_menu_removes_the_selected_item()
+        public void permanent_menu_removes_the_selected_item()
         {
             this.pr_write_items("clipboard.dat", new[] { "a" }, new[] { "p", "q" });
             this.pr_start();
@@ -286,7 +286,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J7_settings_ok_saves_the_change_and_cuts_the_temporary_list()
+        public void settings_ok_saves_the_change_and_cuts_the_temporary_list()
         {
             this.pr_write_items("clipboard.dat", new[] { "c", "b", "a" }, new[] { "p" });
             this.pr_start();
@@ -330,7 +330,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J8_save_all_writes_both_panes_and_removes_the_temporary_file()
+        public void save_all_writes_both_panes_and_removes_the_temporary_file()
         {
             this.pr_write_items("clipboardtemp.dat", new[] { "a" }, new[] { "p" });
             this.pr_start();
@@ -341,7 +341,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J9_clear_temporary_pane_asks_and_on_yes_keeps_only_the_permanent_items()
+        public void clear_temporary_pane_asks_and_on_yes_keeps_only_the_permanent_items()
         {
             this.pr_write_items("clipboard.dat", new[] { "a" }, new[] { "p" });
             this.pr_start();
@@ -357,7 +357,7 @@ namespace MiveRio.Tests
         }
 
         [Fact]
-        public void J10_exit_and_session_end_save_settings_and_items()
+        public void exit_and_session_end_save_settings_and_items()
         {
             this.pr_write_items("clipboard.dat", new[] { "a" }, new[] { "p" });
             this.pr_start();
