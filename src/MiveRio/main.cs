@@ -72,8 +72,6 @@ namespace MiveRio
             Screen _curScreen = Screen.FromPoint(Cursor.Position);
 
             Rectangle _curBounds = _curScreen.WorkingArea;
-            Point _mousePos = Cursor.Position;
-            Point _windowPos = new Point(_mousePos.X - _curScreen.Bounds.X, Cursor.Position.Y - _curScreen.Bounds.Y);
 
             bool _inWidth, _inHeight;
             _inWidth = true;
@@ -103,7 +101,6 @@ namespace MiveRio
             Screen _curScreen = Screen.FromPoint(_mousepos);
 
             Rectangle _curBounds = _curScreen.WorkingArea;
-            Point _windowPos = new Point(_mousepos.X - _curScreen.Bounds.X, _mousepos.Y - _curScreen.Bounds.Y);
             Size _size = this.fn_get_size();
             int _x, _y;
 
@@ -239,7 +236,6 @@ namespace MiveRio
                 this._control.formsize = new Size(333, 516);
                 this.pr_save_control();
             }
-            this._controlorg = new control();
             this._controlorg = this._control.Clone();
 
             this.dgv_clipboard.Rows.Clear();
@@ -323,7 +319,6 @@ namespace MiveRio
             System.Xml.Serialization.XmlSerializer _serializer = new System.Xml.Serialization.XmlSerializer(typeof(control));
             _serializer.Serialize(_stream, this._control);
             _stream.Close();
-            this._controlorg = new control();
             this._controlorg = this._control.Clone();
         }
 
@@ -895,7 +890,6 @@ namespace MiveRio
             this.bl_disable_form1 = true;
             this.cms_menu.Enabled = false;            
             this.in_total_number = this.dgv_clipboard.Rows.Count + this.dgv_permanent.Rows.Count;
-            this._controledit = new control();
             this._controledit = this._control.Clone();
             settings _settings = new settings(this);
             _settings.ShowDialog();
@@ -903,7 +897,6 @@ namespace MiveRio
             this.cms_menu.Enabled = true;
             if (!fn_compare(this._control, this._controledit))
             {
-                this._control = new control();
                 this._control = this._controledit.Clone();
                 pr_save_control();
                 if (this._control.lastlines < 500)
