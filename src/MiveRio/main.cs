@@ -685,13 +685,13 @@ namespace MiveRio
             }
         }
 
-        private void nfi_action_Click(object sender, System.EventArgs e)
+        private void nfi_action_Click(object sender, MouseEventArgs e)
         {
             if (this.bl_disable_form1)
             {
                 return;
             }
-            if (((MouseEventArgs)e).Button == MouseButtons.Left & Clipboard.ContainsText())
+            if (e.Button == MouseButtons.Left & Clipboard.ContainsText())
             {
                 this.nfi_action.Icon = this.ic_blink;
                 this.tmr_blink.Enabled = true;
@@ -722,7 +722,7 @@ namespace MiveRio
                 this.tmr_popup.Start();
             }
 
-            if (((MouseEventArgs)e).Button == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right)
             {
                 this.tmr_popup.Stop();
                 this.tmr_popup.Enabled = false;
