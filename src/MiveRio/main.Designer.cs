@@ -37,7 +37,7 @@ namespace MiveRio
         public bool bl_disable_form1;
         public bool bl_close;
         public bool bl_cms_menu;
-        private System.Drawing.Icon ic_nrmal;
+        private System.Drawing.Icon ic_normal;
         private System.Drawing.Icon ic_blink;
         private System.Drawing.Point pt_iconpos; 
         public bool bl_onlyone = true;
@@ -323,7 +323,7 @@ namespace MiveRio
             // 
             this.cms_copytext_p.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.removeSelectedPerm});
-            this.cms_copytext_p.Name = "cms_copytext";
+            this.cms_copytext_p.Name = "cms_copytext_p";
             this.cms_copytext_p.Size = new System.Drawing.Size(164, 26);
             // 
             // removeSelectedPerm

@@ -57,7 +57,7 @@ namespace MiveRio
             Assembly _assembly = Assembly.GetExecutingAssembly();           
             // icon normal
             System.IO.Stream _stream = _assembly.GetManifestResourceStream("MiveRio.icon.ico");
-            this.ic_nrmal = new System.Drawing.Icon(_stream);
+            this.ic_normal = new System.Drawing.Icon(_stream);
             // icon blink
             _stream = _assembly.GetManifestResourceStream("MiveRio.icon_blink.ico");
             this.ic_blink = new System.Drawing.Icon(_stream);
@@ -73,19 +73,19 @@ namespace MiveRio
 
             Rectangle _curBounds = _curScreen.WorkingArea;
 
-            bool _inWidth, _inHeight;
-            _inWidth = true;
-            _inHeight = true;
+            bool _outWidth, _outHeight;
+            _outWidth = true;
+            _outHeight = true;
             if (Cursor.Position.X >= _curBounds.X & Cursor.Position.X <= _curBounds.X + _curBounds.Width)
             {
-                _inWidth = false;
+                _outWidth = false;
             }
             if (Cursor.Position.Y >= _curBounds.Y & Cursor.Position.Y <= _curBounds.Y + _curBounds.Height)
             {
-                _inHeight = false;
+                _outHeight = false;
             }
 
-            if (_inWidth || _inHeight)
+            if (_outWidth || _outHeight)
             {
                 return true;
             }
@@ -498,8 +498,8 @@ namespace MiveRio
             Point _m = Control.MousePosition;
             Point _l = this.Location;
             Size _s = this.Size;
-            bool _na = this.fn_mouse_leave(_m, _l , _s);
-            if (_na && Control.MouseButtons == MouseButtons.None && !this.bl_cms_menu)
+            bool _left = this.fn_mouse_leave(_m, _l , _s);
+            if (_left && Control.MouseButtons == MouseButtons.None && !this.bl_cms_menu)
             {
                 this.tmr_popup.Stop();
                 this.tmr_popup.Enabled = false;
@@ -734,7 +734,7 @@ namespace MiveRio
             
         private void tmr_blink_Tick(object sender, System.EventArgs e)
         {
-            this.nfi_action.Icon = this.ic_nrmal;
+            this.nfi_action.Icon = this.ic_normal;
             this.tmr_blink.Stop();
             this.tmr_blink.Enabled = false;
             // save clipboard-backup
